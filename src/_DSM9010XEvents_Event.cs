@@ -1,0 +1,55 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using System.Collections;
+
+namespace SM9010XLib
+{
+    // Sink helper for the event interface, holding the advise cookie.
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _DSM9010XEvents_SinkHelper : _DSM9010XEvents
+    {
+        /// <summary>
+        /// Cookie returned by the connection point when this sink is advised; zero means the sink
+        /// has not been advised yet.
+        /// </summary>
+        public System.Int32 m_dwCookie;
+        internal _DSM9010XEvents_SinkHelper() { this.m_dwCookie = 0; }
+    };
+
+    // EventProvider
+    sealed partial class _DSM9010XEvents_EventProvider : _DSM9010XEvents_Event, IDisposable
+    {
+        // Connection point container object for the connectable object.
+        IConnectionPointContainer m_ConnectionPointContainer;
+
+        // Arraylist to hold helpers.
+        ArrayList m_aEventSinkHelpers;
+
+        // Connection point object.
+        IConnectionPoint m_ConnectionPoint;
+
+        // Init
+        void Init()
+        {
+            // Variable to hold the connection interface object.
+            IConnectionPoint CP = null;
+
+            // First make sure the connectable object is available.
+            Guid Guid = new Guid(0X18014424, 0X20e7, 0X11d8, 0Xb6, 0X0a, 0X00, 0Xe0, 0X4c, 0X95, 0X82, 0Xbd);
+            // Throws a COMException when the control exposes no connection point for this event
+            // interface, so Init fails before the helper list is created.
+            m_ConnectionPointContainer.FindConnectionPoint(ref Guid, out CP);
+            // Keep the connection interface for later use.
+            m_ConnectionPoint = (IConnectionPoint)CP;
+
+            // And create the list to hold the helpers.
+            m_aEventSinkHelpers = new ArrayList();
+        }
+        // Constructor
+        public _DSM9010XEvents_EventProvider(object RCWConnectionPointContainer) { m_ConnectionPointContainer = (IConnectionPointContainer)RCWConnectionPointContainer; }
+        // Dispose
+        public void Dispose() { Finalize(); GC.SuppressFinalize(this); }
+    };
+}
