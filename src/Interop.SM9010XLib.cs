@@ -323,4 +323,23 @@ namespace SM9010XLib {
         [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void AboutBox();
     }
+
+    /// <summary>
+    /// The control's event source. It declares no events.
+    /// </summary>
+    [ComImport]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+    [Guid("18014424-20E7-11D8-B60A-00E04C9582BD")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _DSM9010XEvents {
+    }
+
+    /// <summary>
+    /// Coclass interface that callers declare and create: new SM9010X() makes an SM9010XClass.
+    /// </summary>
+    [ComImport]
+    [Guid("18014423-20E7-11D8-B60A-00E04C9582BD")]
+    [CoClassAttribute(typeof(SM9010XClass))]
+    public interface SM9010X : _DSM9010X, _DSM9010XEvents_Event {
+    }
 }

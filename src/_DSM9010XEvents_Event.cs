@@ -5,6 +5,14 @@ using System.Collections;
 
 namespace SM9010XLib
 {
+    // Event interface of the control's source interface, tied to it and to its provider.
+    [ComEventInterface(typeof(_DSM9010XEvents), typeof(_DSM9010XEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _DSM9010XEvents_Event
+    {
+    }
+
     // Sink helper for the event interface, holding the advise cookie.
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
@@ -49,6 +57,15 @@ namespace SM9010XLib
         }
         // Constructor
         public _DSM9010XEvents_EventProvider(object RCWConnectionPointContainer) { m_ConnectionPointContainer = (IConnectionPointContainer)RCWConnectionPointContainer; }
+        // Finalize: unadvises every helper and releases the connection point; without Init there is none.
+        public void Finalize()
+        {
+            if (m_ConnectionPoint == null) return;
+            foreach (_DSM9010XEvents_SinkHelper SinkHelper in m_aEventSinkHelpers)
+                m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
+            Marshal.ReleaseComObject(m_ConnectionPoint);
+            m_ConnectionPoint = null;
+        }
         // Dispose
         public void Dispose() { Finalize(); GC.SuppressFinalize(this); }
     };
