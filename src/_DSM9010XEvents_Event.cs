@@ -41,16 +41,11 @@ namespace SM9010XLib
         // Init
         void Init()
         {
-            // Variable to hold the connection interface object.
-            IConnectionPoint CP = null;
-
             // First make sure the connectable object is available.
             Guid Guid = new Guid(0X18014424, 0X20e7, 0X11d8, 0Xb6, 0X0a, 0X00, 0Xe0, 0X4c, 0X95, 0X82, 0Xbd);
             // Throws a COMException when the control exposes no connection point for this event
             // interface, so Init fails before the helper list is created.
-            m_ConnectionPointContainer.FindConnectionPoint(ref Guid, out CP);
-            // Keep the connection interface for later use.
-            m_ConnectionPoint = (IConnectionPoint)CP;
+            m_ConnectionPointContainer.FindConnectionPoint(ref Guid, out m_ConnectionPoint);
 
             // And create the list to hold the helpers.
             m_aEventSinkHelpers = new ArrayList();
