@@ -42,10 +42,10 @@ namespace SM9010XLib
         void Init()
         {
             // First make sure the connectable object is available.
-            Guid Guid = new Guid(0X18014424, 0X20e7, 0X11d8, 0Xb6, 0X0a, 0X00, 0Xe0, 0X4c, 0X95, 0X82, 0Xbd);
+            Guid sourceInterface = typeof(_DSM9010XEvents).GUID;
             // Throws a COMException when the control exposes no connection point for this event
             // interface, so Init fails before the helper list is created.
-            m_ConnectionPointContainer.FindConnectionPoint(ref Guid, out m_ConnectionPoint);
+            m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterface, out m_ConnectionPoint);
 
             // And create the list to hold the helpers.
             m_aEventSinkHelpers = new ArrayList();
