@@ -7,7 +7,7 @@ namespace SM9010XLib
     /// <summary>
     /// COM coclass for the licensed ActiveX control; creating it goes through the COM runtime,
     /// which needs the control registered and licensed. Events reach .NET through the source
-    /// interface named above.
+    /// interface named in ComSourceInterfaces.
     /// </summary>
     [ComImport]
     [ComSourceInterfaces("SM9010XLib._DSM9010XEvents\0\0")]
